@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Gantry.Clients.Dtos;
+
+public class EditClientSettingDto : ClientSettingDto
+{
+}

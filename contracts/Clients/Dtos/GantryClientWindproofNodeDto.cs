@@ -1,0 +1,10 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.Gantry.Clients.Dtos;
+
+public class GantryClientWindproofNodeDto : EntityDto<Guid>
+{
+    public Guid ClientId { get; set; }
+
+    public string Name { get; set; }
+}

@@ -1,0 +1,8 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.Gantry.Clients.Dtos;
+
+public class GantryClientWindproofNodeRequestDto : PagedAndSortedResultRequestDto
+{
+    public Guid? ClientId { get; set; }
+}

@@ -1,0 +1,16 @@
+using Volo.Abp.Application.Dtos;
+using Volo.Abp.Application.Services;
+using Zalvotia.Ics.Gantry.Clients.Dtos;
+
+namespace Zalvotia.Ics.Gantry.Clients;
+
+public interface IGantryClientAppService : ICrudAppService<GantryClientDto, Guid, PagedAndSortedResultRequestDto, CreateUpdateGantryClientDto>
+{
+    Task<List<GantryClientDto>> GetAllListAsync();
+
+    Task<GantryClientDto> GetByDeviceNoAsync(string deviceNo);
+
+    Task<ClientSettingDto> GetSettingAsync(Guid id);
+
+    Task<ClientSettingDto> SaveSettingAsync(EditClientSettingDto input);
+}

@@ -1,0 +1,10 @@
+using Volo.Abp.Application.Dtos;
+using Volo.Abp.Application.Services;
+using Zalvotia.Ics.Gantry.Clients.Dtos;
+
+namespace Zalvotia.Ics.Gantry.Clients;
+
+public interface IGantryClientRailClampNodeAppService : ICrudAppService<GantryClientRailClampNodeDto, Guid, PagedAndSortedResultRequestDto, CreateUpdateGantryClientRailClampNodeDto>
+{
+    Task<ListResultDto<GantryClientRailClampNodeDto>> GetAllListAsync(Guid clientId);
+}

@@ -1,0 +1,10 @@
+using Volo.Abp.Application.Dtos;
+using Volo.Abp.Application.Services;
+using Zalvotia.Ics.Gantry.Clients.Dtos;
+
+namespace Zalvotia.Ics.Gantry.Clients;
+
+public interface IGantryClientWindproofNodeAppService : ICrudAppService<GantryClientWindproofNodeDto, Guid, GantryClientWindproofNodeRequestDto, CreateUpdateGantryClientWindproofNodeDto>
+{
+    Task<ListResultDto<GantryClientWindproofNodeDto>> GetAllListAsync(Guid? clientId);
+}

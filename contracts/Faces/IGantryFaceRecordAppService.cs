@@ -1,0 +1,10 @@
+using Volo.Abp.Application.Dtos;
+using Volo.Abp.Application.Services;
+using Zalvotia.Ics.Gantry.Faces.Dtos;
+
+namespace Zalvotia.Ics.Gantry.Faces;
+
+public interface IGantryFaceRecordAppService : ICrudAppService<GantryFaceRecordDto, Guid, PagedAndSortedResultRequestDto, CreateUpdateGantryFaceRecordDto>
+{
+    Task<GantryFaceRecordDto> GetCurrentAsync(string deviceNo);
+}

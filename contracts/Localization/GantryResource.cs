@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Gantry.Localization;
+
+public class GantryResource
+{
+}

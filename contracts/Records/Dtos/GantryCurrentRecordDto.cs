@@ -1,0 +1,10 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.Gantry.Records.Dtos;
+
+public class GantryCurrentRecordDto : EntityDto<string>
+{
+    public double Weight { get; set; }
+
+    public double WindSpeed { get; set; }
+}

@@ -1,0 +1,8 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.Gantry.Records.Dtos;
+
+public class GantryRecordPagedAndSortedResultRequestDto : PagedAndSortedResultRequestDto
+{
+    public string DeviceNo { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.Gantry.Records.Dtos;
+
+public class GantryRecordWeightReportDto
+{
+    public DateTime Date { get; set; }
+
+    public double Weight { get; set; }
+}

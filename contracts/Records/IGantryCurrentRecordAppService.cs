@@ -1,0 +1,9 @@
+using Volo.Abp.Application.Dtos;
+using Volo.Abp.Application.Services;
+using Zalvotia.Ics.Gantry.Records.Dtos;
+
+namespace Zalvotia.Ics.Gantry.Records;
+
+public interface IGantryCurrentRecordAppService : ICrudAppService<GantryCurrentRecordDto, string, PagedAndSortedResultRequestDto, CreateUpdateGantryCurrentRecordDto>
+{
+}

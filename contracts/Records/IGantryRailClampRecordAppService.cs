@@ -1,0 +1,9 @@
+using Volo.Abp.Application.Dtos;
+using Volo.Abp.Application.Services;
+using Zalvotia.Ics.Gantry.Records.Dtos;
+
+namespace Zalvotia.Ics.Gantry.Records;
+
+public interface IGantryRailClampRecordAppService : IReadOnlyAppService<GantryRailClampRecordDto, Guid, PagedAndSortedResultRequestDto>
+{
+}

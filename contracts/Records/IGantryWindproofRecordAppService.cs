@@ -1,0 +1,8 @@
+using Volo.Abp.Application.Services;
+using Zalvotia.Ics.Gantry.Records.Dtos;
+
+namespace Zalvotia.Ics.Gantry.Records;
+
+public interface IGantryWindproofRecordAppService : IReadOnlyAppService<GantryWindproofRecordDto, Guid, GantryWindproofRecordRequestDto>
+{
+}

@@ -1,0 +1,17 @@
+// Stand-in for Volo.Abp.AspNetCore.Mvc.
+using System.Reflection;
+using Microsoft.AspNetCore.Mvc.ApplicationParts;
+
+namespace Microsoft.Extensions.DependencyInjection;
+
+public static class AbpMvcBuilderExtensions
+{
+    public static IMvcBuilder AddApplicationPartIfNotExists(this IMvcBuilder builder, Assembly assembly)
+    {
+        if (builder.PartManager.ApplicationParts.OfType<AssemblyPart>().All(part => part.Assembly != assembly))
+        {
+            builder.AddApplicationPart(assembly);
+        }
+        return builder;
+    }
+}

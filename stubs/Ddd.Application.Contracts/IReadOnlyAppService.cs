@@ -1,0 +1,11 @@
+// Stand-in for Volo.Abp.Ddd.Application.Contracts.
+using Volo.Abp.Application.Dtos;
+
+namespace Volo.Abp.Application.Services;
+
+public interface IReadOnlyAppService<TEntityDto, TKey, TGetListInput> : IApplicationService
+{
+    Task<TEntityDto> GetAsync(TKey id);
+
+    Task<PagedResultDto<TEntityDto>> GetListAsync(TGetListInput input);
+}

@@ -1,0 +1,7 @@
+// Stand-in for Volo.Abp.Ddd.Application.Contracts.
+namespace Volo.Abp.Application.Dtos;
+
+public class ListResultDto<T>
+{
+    public IReadOnlyList<T> Items { get; set; }
+}

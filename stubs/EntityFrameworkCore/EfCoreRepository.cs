@@ -1,0 +1,50 @@
+// Stand-in for Volo.Abp.EntityFrameworkCore: saves each change at once.
+using Microsoft.EntityFrameworkCore;
+using Volo.Abp.Domain.Entities;
+using Volo.Abp.Domain.Repositories;
+
+namespace Volo.Abp.EntityFrameworkCore;
+
+public class EfCoreRepository<TEntity, TKey> : IRepository<TEntity, TKey> where TEntity : Entity<TKey>
+{
+    private readonly DbContext _dbContext;
+
+    public EfCoreRepository(DbContext dbContext)
+    {
+        _dbContext = dbContext;
+    }
+
+    public Task<IQueryable<TEntity>> GetQueryableAsync()
+    {
+        return Task.FromResult<IQueryable<TEntity>>(_dbContext.Set<TEntity>());
+    }
+
+    public async Task<TEntity> GetAsync(TKey id)
+    {
+        return await _dbContext.Set<TEntity>().FindAsync(id) ?? throw new EntityNotFoundException(typeof(TEntity), id);
+    }
+
+    public async Task<TEntity> InsertAsync(TEntity entity)
+    {
+        _dbContext.Add(entity);
+        await _dbContext.SaveChangesAsync();
+        return entity;
+    }
+
+    public async Task<TEntity> UpdateAsync(TEntity entity)
+    {
+        _dbContext.Update(entity);
+        await _dbContext.SaveChangesAsync();
+        return entity;
+    }
+
+    public async Task DeleteAsync(TKey id)
+    {
+        var entity = await _dbContext.Set<TEntity>().FindAsync(id);
+        if (entity != null)
+        {
+            _dbContext.Remove(entity);
+            await _dbContext.SaveChangesAsync();
+        }
+    }
+}

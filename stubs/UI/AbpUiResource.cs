@@ -1,0 +1,6 @@
+// Stand-in for Volo.Abp.UI.
+namespace Localization.Resources.AbpUi;
+
+public class AbpUiResource
+{
+}

@@ -1,5 +1,6 @@
-using Microsoft.EntityFrameworkCore;
 using Zalvotia.Ics.Gantry.Clients;
+using Zalvotia.Ics.Gantry.Faces;
+using Zalvotia.Ics.Gantry.Records;
 
 namespace Zalvotia.Ics.Gantry;
 
@@ -10,4 +11,12 @@ public class GantryDbContext : DbContext
     }
 
     public DbSet<GantryClient> GantryClients { get; set; }
+
+    public DbSet<GantryClientRailClampNode> GantryClientRailClampNodes { get; set; }
+
+    public DbSet<GantryClientWindproofNode> GantryClientWindproofNodes { get; set; }
+
+    public DbSet<GantryFaceRecord> GantryFaceRecords { get; set; }
+
+    public DbSet<GantryCurrentRecord> GantryCurrentRecords { get; set; }
 }

@@ -1,6 +1,4 @@
-using Microsoft.EntityFrameworkCore;
 using Volo.Abp;
-using Volo.Abp.Domain.Repositories;
 using Volo.Abp.EntityFrameworkCore;
 using Volo.Abp.Modularity;
 

@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
 using Zalvotia.Ics.Gantry.Clients.Dtos;
 
 namespace Zalvotia.Ics.Gantry.Clients;

@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
 using Zalvotia.Ics.Gantry.Faces.Dtos;
 
 namespace Zalvotia.Ics.Gantry.Faces;

@@ -1,4 +1,3 @@
-using Volo.Abp.Application.Services;
 using Zalvotia.Ics.Gantry.Records.Dtos;
 
 namespace Zalvotia.Ics.Gantry.Records;

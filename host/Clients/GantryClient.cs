@@ -1,5 +1,3 @@
-using Volo.Abp.Domain.Entities;
-
 namespace Zalvotia.Ics.Gantry.Clients;
 
 public class GantryClient : Entity<Guid>

@@ -1,7 +1,3 @@
-using Microsoft.EntityFrameworkCore;
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
-using Volo.Abp.Domain.Repositories;
 using Zalvotia.Ics.Gantry.Clients.Dtos;
 
 namespace Zalvotia.Ics.Gantry.Clients;
@@ -15,7 +11,7 @@ public class GantryClientAppService : CrudAppService<GantryClient, GantryClientD
     public async Task<List<GantryClientDto>> GetAllListAsync()
     {
         var clients = await (await Repository.GetQueryableAsync()).ToListAsync();
-        return ObjectMapper.Map<List<GantryClient>, List<GantryClientDto>>(clients);
+        return MapToGetListOutputDtos(clients);
     }
 
     public async Task<GantryClientDto> GetByDeviceNoAsync(string deviceNo)
@@ -25,7 +21,7 @@ public class GantryClientAppService : CrudAppService<GantryClient, GantryClientD
             return null;
         }
         var client = await (await Repository.GetQueryableAsync()).FirstOrDefaultAsync(c => c.DeviceNo == deviceNo);
-        return ObjectMapper.Map<GantryClient, GantryClientDto>(client);
+        return MapToGetOutputDto(client);
     }
 
     public async Task<ClientSettingDto> GetSettingAsync(Guid id)

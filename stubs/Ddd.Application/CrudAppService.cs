@@ -15,13 +15,13 @@ public abstract class CrudAppService<TEntity, TEntityDto, TKey, TGetListInput, T
 
     public virtual async Task<TEntityDto> CreateAsync(TCreateUpdateInput input)
     {
-        return ObjectMapper.Map<TEntity, TEntityDto>(await Repository.InsertAsync(MapToEntity(input)));
+        return MapToGetOutputDto(await Repository.InsertAsync(MapToEntity(input)));
     }
 
     public virtual async Task<TEntityDto> UpdateAsync(TKey id, TCreateUpdateInput input)
     {
         var entity = ObjectMapper.Map(input, await Repository.GetAsync(id));
-        return ObjectMapper.Map<TEntity, TEntityDto>(await Repository.UpdateAsync(entity));
+        return MapToGetOutputDto(await Repository.UpdateAsync(entity));
     }
 
     public virtual Task DeleteAsync(TKey id)

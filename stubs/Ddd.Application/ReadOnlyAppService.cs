@@ -24,7 +24,7 @@ public abstract class ReadOnlyAppService<TEntity, TEntityDto, TKey, TGetListInpu
 
     public virtual async Task<TEntityDto> GetAsync(TKey id)
     {
-        return ObjectMapper.Map<TEntity, TEntityDto>(await Repository.GetAsync(id));
+        return MapToGetOutputDto(await Repository.GetAsync(id));
     }
 
     public virtual async Task<PagedResultDto<TEntityDto>> GetListAsync(TGetListInput input)
@@ -33,11 +33,21 @@ public abstract class ReadOnlyAppService<TEntity, TEntityDto, TKey, TGetListInpu
         var totalCount = await query.CountAsync();
         query = input.Sorting.IsNullOrWhiteSpace() ? query.OrderBy(e => e.Id) : query.OrderBy(input.Sorting);
         var entities = await query.PageBy(input.SkipCount, input.MaxResultCount).ToListAsync();
-        return new PagedResultDto<TEntityDto> { TotalCount = totalCount, Items = ObjectMapper.Map<List<TEntity>, List<TEntityDto>>(entities) };
+        return new PagedResultDto<TEntityDto> { TotalCount = totalCount, Items = MapToGetListOutputDtos(entities) };
     }
 
     protected virtual async Task<IQueryable<TEntity>> CreateFilteredQueryAsync(TGetListInput input)
     {
         return await Repository.GetQueryableAsync();
+    }
+
+    protected virtual TEntityDto MapToGetOutputDto(TEntity entity)
+    {
+        return ObjectMapper.Map<TEntity, TEntityDto>(entity);
+    }
+
+    protected virtual List<TEntityDto> MapToGetListOutputDtos(List<TEntity> entities)
+    {
+        return ObjectMapper.Map<List<TEntity>, List<TEntityDto>>(entities);
     }
 }

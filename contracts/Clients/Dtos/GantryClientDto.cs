@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace Zalvotia.Ics.Gantry.Clients.Dtos;
 
 public class GantryClientDto : EntityDto<Guid>

@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace Zalvotia.Ics.Gantry.Faces.Dtos;
 
 public class GantryFaceRecordDto : EntityDto<Guid>

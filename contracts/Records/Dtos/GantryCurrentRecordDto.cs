@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace Zalvotia.Ics.Gantry.Records.Dtos;
 
 public class GantryCurrentRecordDto : EntityDto<string>

@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.Gantry.Clients;
+
+public class GantryClientWindproofNode : Entity<Guid>
+{
+    public Guid ClientId { get; set; }
+
+    public string Name { get; set; }
+}

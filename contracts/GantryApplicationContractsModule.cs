@@ -8,9 +8,6 @@ public class GantryApplicationContractsModule : AbpModule
 {
     public override void ConfigureServices(ServiceConfigurationContext context)
     {
-        Configure<AbpLocalizationOptions>(options =>
-        {
-            options.Resources.Add<GantryResource>("en");
-        });
+        Configure<AbpLocalizationOptions>(options => options.Resources.Add<GantryResource>("en"));
     }
 }

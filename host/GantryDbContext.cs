@@ -19,4 +19,12 @@ public class GantryDbContext : DbContext
     public DbSet<GantryFaceRecord> GantryFaceRecords { get; set; }
 
     public DbSet<GantryCurrentRecord> GantryCurrentRecords { get; set; }
+
+    public DbSet<GantryRecord> GantryRecords { get; set; }
+
+    public DbSet<GantryAlarmRecord> GantryAlarmRecords { get; set; }
+
+    public DbSet<GantryRailClampRecord> GantryRailClampRecords { get; set; }
+
+    public DbSet<GantryWindproofRecord> GantryWindproofRecords { get; set; }
 }

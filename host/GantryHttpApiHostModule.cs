@@ -9,8 +9,8 @@ public class GantryHttpApiHostModule : AbpModule
 {
     public override void ConfigureServices(ServiceConfigurationContext context)
     {
-        var connectionString = context.Services.GetConfiguration().GetConnectionString("Default");
-        context.Services.AddDbContext<DbContext, GantryDbContext>(options => options.UseSqlite(connectionString));
+        var configuration = context.Services.GetConfiguration();
+        context.Services.AddDbContext<DbContext, GantryDbContext>(options => options.UseSqlite(configuration.GetConnectionString("Default")));
         context.Services.AddTransient(typeof(IRepository<,>), typeof(EfCoreRepository<,>));
     }
 

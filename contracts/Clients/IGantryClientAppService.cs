@@ -1,5 +1,3 @@
-using Zalvotia.Ics.Gantry.Clients.Dtos;
-
 namespace Zalvotia.Ics.Gantry.Clients;
 
 public interface IGantryClientAppService : ICrudAppService<GantryClientDto, Guid, PagedAndSortedResultRequestDto, CreateUpdateGantryClientDto>

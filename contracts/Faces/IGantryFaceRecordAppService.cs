@@ -1,5 +1,3 @@
-using Zalvotia.Ics.Gantry.Faces.Dtos;
-
 namespace Zalvotia.Ics.Gantry.Faces;
 
 public interface IGantryFaceRecordAppService : ICrudAppService<GantryFaceRecordDto, Guid, PagedAndSortedResultRequestDto, CreateUpdateGantryFaceRecordDto>

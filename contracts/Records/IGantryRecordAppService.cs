@@ -1,5 +1,3 @@
-using Zalvotia.Ics.Gantry.Records.Dtos;
-
 namespace Zalvotia.Ics.Gantry.Records;
 
 public interface IGantryRecordAppService : IReadOnlyAppService<GantryRecordDto, Guid, GantryRecordPagedAndSortedResultRequestDto>

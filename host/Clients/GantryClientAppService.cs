@@ -1,5 +1,3 @@
-using Zalvotia.Ics.Gantry.Clients.Dtos;
-
 namespace Zalvotia.Ics.Gantry.Clients;
 
 public class GantryClientAppService : CrudAppService<GantryClient, GantryClientDto, Guid, PagedAndSortedResultRequestDto, CreateUpdateGantryClientDto>, IGantryClientAppService
@@ -10,17 +8,12 @@ public class GantryClientAppService : CrudAppService<GantryClient, GantryClientD
 
     public async Task<List<GantryClientDto>> GetAllListAsync()
     {
-        var clients = await (await Repository.GetQueryableAsync()).ToListAsync();
-        return MapToGetListOutputDtos(clients);
+        return MapToGetListOutputDtos(await (await Repository.GetQueryableAsync()).ToListAsync());
     }
 
     public async Task<GantryClientDto> GetByDeviceNoAsync(string deviceNo)
     {
-        if (deviceNo == null)
-        {
-            return null;
-        }
-        var client = await (await Repository.GetQueryableAsync()).FirstOrDefaultAsync(c => c.DeviceNo == deviceNo);
+        var client = await (await Repository.GetQueryableAsync()).FirstOrDefaultAsync(c => deviceNo != null && c.DeviceNo == deviceNo);
         return MapToGetOutputDto(client);
     }
 

@@ -1,5 +1,3 @@
-using Zalvotia.Ics.Gantry.Clients.Dtos;
-
 namespace Zalvotia.Ics.Gantry.Clients;
 
 public class GantryClientRailClampNodeAppService : CrudAppService<GantryClientRailClampNode, GantryClientRailClampNodeDto, Guid, PagedAndSortedResultRequestDto, CreateUpdateGantryClientRailClampNodeDto>, IGantryClientRailClampNodeAppService

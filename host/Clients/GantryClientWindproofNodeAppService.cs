@@ -1,5 +1,3 @@
-using Zalvotia.Ics.Gantry.Clients.Dtos;
-
 namespace Zalvotia.Ics.Gantry.Clients;
 
 public class GantryClientWindproofNodeAppService : CrudAppService<GantryClientWindproofNode, GantryClientWindproofNodeDto, Guid, GantryClientWindproofNodeRequestDto, CreateUpdateGantryClientWindproofNodeDto>, IGantryClientWindproofNodeAppService

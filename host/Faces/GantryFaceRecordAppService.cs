@@ -1,5 +1,3 @@
-using Zalvotia.Ics.Gantry.Faces.Dtos;
-
 namespace Zalvotia.Ics.Gantry.Faces;
 
 public class GantryFaceRecordAppService : CrudAppService<GantryFaceRecord, GantryFaceRecordDto, Guid, PagedAndSortedResultRequestDto, CreateUpdateGantryFaceRecordDto>, IGantryFaceRecordAppService

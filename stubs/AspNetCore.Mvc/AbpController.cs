@@ -1,7 +1,6 @@
 // Stand-in for Volo.Abp.AspNetCore.Mvc: a missing entity answers 404.
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Filters;
-using Volo.Abp.Domain.Entities;
 
 namespace Volo.Abp.AspNetCore.Mvc;
 

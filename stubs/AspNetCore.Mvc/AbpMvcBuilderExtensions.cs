@@ -6,12 +6,11 @@ namespace Microsoft.Extensions.DependencyInjection;
 
 public static class AbpMvcBuilderExtensions
 {
-    public static IMvcBuilder AddApplicationPartIfNotExists(this IMvcBuilder builder, Assembly assembly)
+    public static void AddApplicationPartIfNotExists(this IMvcBuilder builder, Assembly assembly)
     {
         if (builder.PartManager.ApplicationParts.OfType<AssemblyPart>().All(part => part.Assembly != assembly))
         {
             builder.AddApplicationPart(assembly);
         }
-        return builder;
     }
 }

@@ -1,6 +1,4 @@
 // Stand-in for Volo.Abp.Ddd.Application.Contracts.
-using Volo.Abp.Application.Dtos;
-
 namespace Volo.Abp.Application.Services;
 
 public interface IReadOnlyAppService<TEntityDto, TKey, TGetListInput> : IApplicationService

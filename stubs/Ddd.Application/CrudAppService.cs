@@ -1,8 +1,4 @@
 // Stand-in for Volo.Abp.Ddd.Application.
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Domain.Entities;
-using Volo.Abp.Domain.Repositories;
-
 namespace Volo.Abp.Application.Services;
 
 public abstract class CrudAppService<TEntity, TEntityDto, TKey, TGetListInput, TCreateUpdateInput> : ReadOnlyAppService<TEntity, TEntityDto, TKey, TGetListInput>, ICrudAppService<TEntityDto, TKey, TGetListInput, TCreateUpdateInput>

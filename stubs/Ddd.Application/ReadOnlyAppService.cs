@@ -1,10 +1,7 @@
 // Stand-in for Volo.Abp.Ddd.Application.
 using System.Linq.Dynamic.Core;
 using Microsoft.EntityFrameworkCore;
-using Volo.Abp.Application.Dtos;
 using Volo.Abp.DependencyInjection;
-using Volo.Abp.Domain.Entities;
-using Volo.Abp.Domain.Repositories;
 using Volo.Abp.ObjectMapping;
 
 namespace Volo.Abp.Application.Services;

@@ -1,6 +1,4 @@
 // Stand-in for Volo.Abp.Ddd.Domain.
-using Volo.Abp.Domain.Entities;
-
 namespace Volo.Abp.Domain.Repositories;
 
 public interface IRepository<TEntity, TKey> where TEntity : Entity<TKey>

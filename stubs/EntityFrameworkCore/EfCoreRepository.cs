@@ -1,7 +1,5 @@
 // Stand-in for Volo.Abp.EntityFrameworkCore: saves each change at once.
 using Microsoft.EntityFrameworkCore;
-using Volo.Abp.Domain.Entities;
-using Volo.Abp.Domain.Repositories;
 
 namespace Volo.Abp.EntityFrameworkCore;
 
@@ -21,7 +19,7 @@ public class EfCoreRepository<TEntity, TKey> : IRepository<TEntity, TKey> where 
 
     public async Task<TEntity> GetAsync(TKey id)
     {
-        return await _dbContext.Set<TEntity>().FindAsync(id) ?? throw new EntityNotFoundException(typeof(TEntity), id);
+        return await _dbContext.FindAsync<TEntity>(id) ?? throw new EntityNotFoundException(typeof(TEntity), id);
     }
 
     public async Task<TEntity> InsertAsync(TEntity entity)
@@ -40,7 +38,7 @@ public class EfCoreRepository<TEntity, TKey> : IRepository<TEntity, TKey> where 
 
     public async Task DeleteAsync(TKey id)
     {
-        var entity = await _dbContext.Set<TEntity>().FindAsync(id);
+        var entity = await _dbContext.FindAsync<TEntity>(id);
         if (entity != null)
         {
             _dbContext.Remove(entity);
